@@ -94,6 +94,7 @@ namespace TELNOVIA
 				if (nbmyrecette+1 <= Z_RECPERSO)
 				{
 					Form4 f4=new Form4("A","",LANGUE);
+					f4.CHEMIN = CHEMIN;
 					// The dialog's category list is filled from the categories shown in
 					// listmyrecette.
 					for(i=0;i<=listmyrecette.Items.Count-1;i++)
@@ -220,6 +221,7 @@ namespace TELNOVIA
 				// Same add steps as above with no count check. Here the exception text is also
 				// shown.
 				Form4 f4=new Form4("A","",LANGUE);
+				f4.CHEMIN = CHEMIN;
 				for(i=0;i<=listmyrecette.Items.Count-1;i++)
 				{
 					f4.comboBox1.Items.Add(listmyrecette.Items[i].ToString());
@@ -360,6 +362,7 @@ namespace TELNOVIA
 				{
 					// "M" opens the dialog in edit mode on the selected recipe.
 					Form4 f4=new Form4("M",recettesel,LANGUE);
+					f4.CHEMIN = CHEMIN;
 					for(i=0;i<=listmyrecette.Items.Count-1;i++)
 					{
 						f4.comboBox1.Items.Add(listmyrecette.Items[i].ToString());
@@ -558,6 +561,7 @@ namespace TELNOVIA
 					// "V" opens the dialog for viewing only, so nothing is written after it
 					// closes.
 					Form4 f4=new Form4("V",recettesel,LANGUE);
+					f4.CHEMIN = CHEMIN;
 					f4.ShowDialog();
 				}
 			}
@@ -765,6 +769,7 @@ namespace TELNOVIA
 				{
 					// Opens Form7 in "V" mode on the selected recipe.
 					Form7 f7=new Form7("V",recettesel,LANGUE);
+					f7.CHEMIN = CHEMIN;
 					f7.ShowDialog();
 				}
 			}

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using Microsoft.Win32;
-using CHelp;
-using Ytinga;
 
 namespace TELNOVIA
 {
@@ -24,6 +22,7 @@ namespace TELNOVIA
 		{
 			// Creation de nouvelle recette
 			Form7 f7 = new Form7("A", "",LANGUE);
+			f7.CHEMIN = CHEMIN;
 			// i starts at -1 and is incremented first, so every item from 0 to Count-1 is copied.
 			i = -1;
 			while (i<listrecette.Items.Count-1)
@@ -174,6 +173,7 @@ namespace TELNOVIA
 				else
 				{	
 					Form7 f7 = new Form7("M", recettesel, LANGUE);
+					f7.CHEMIN = CHEMIN;
 					i = -1;
 					while (i<listrecette.Items.Count-1)
 					{

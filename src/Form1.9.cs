@@ -464,6 +464,7 @@ namespace TELNOVIA
 		private void pictureBox48_Click(object sender, System.EventArgs e)
 		{
 			Form9 monform = new Form9();
+			monform.CHEMIN = CHEMIN;
 			if (LANGUE == "FR") {
 				monform.Text = "Liste des courses pour le calendrier courant de " + curprofil;
 			} else {
@@ -476,6 +477,7 @@ namespace TELNOVIA
 		private void pictureBox49_Click(object sender, System.EventArgs e)
 		{
 			Form11 monform = new Form11();
+			monform.CHEMIN = CHEMIN;
 			if (LANGUE == "FR") {
 				monform.Text = "Impression des menus pour le calendrier courant de " + curprofil;
 			} else {
@@ -492,6 +494,7 @@ namespace TELNOVIA
 		private void pictureBox50_Click(object sender, System.EventArgs e)
 		{
 			Form12 monform = new Form12();
+			monform.CHEMIN = CHEMIN;
 			if (LANGUE == "FR") {
 				monform.Text = "Impression des exercices effectués ou planifiés pour le calendrier courant de " + curprofil;
 			} else {
@@ -599,6 +602,7 @@ namespace TELNOVIA
 			// profile.
 			create_fileconstante(curprofil);
 			Form14 monform = new Form14(curprofil, LANGUE);
+			monform.CHEMIN = CHEMIN;
 			monform.Text = "Suivi du Poids, Tension et Pouls au réveil pour " + curprofil;
 			monform.ShowDialog();
 
@@ -628,6 +632,7 @@ namespace TELNOVIA
 		private void pictureBox51_Click_2(System.Object sender, System.EventArgs e)
 		{
 			Form16 monform = new Form16(LANGUE);
+			monform.CHEMIN = CHEMIN;
 			if (LANGUE == "FR") {
 				monform.Text = "Copie des éléments d'une date vers une autre pour " + curprofil;
 			} else {

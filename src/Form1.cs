@@ -503,6 +503,41 @@ namespace TELNOVIA
         public string compareprofil = "";
         public int profilerror = 0;
         public int nbprofil = 0;
+        public int i = 0;
+        public int j = 0;
+        public int l = 0;
+        public int nbcategorie = 0;
+        public int nbaliment = 0;
+        public int nbmycategorie = 0;
+        public int nbmyaliment = 0;
+        public int nbreccategorie = 0;
+        public int nbrecette = 0;
+        public int nbmyreccategorie = 0;
+        public int nbcategorieex = 0;
+        public int nbalimentex = 0;
+        public int taillecalo = 0;
+        public int tailleprot = 0;
+        public int taillegluc = 0;
+        public int verif2 = 0;
+        public decimal totcalo = 0m;
+        public decimal totprot = 0m;
+        public decimal totgluc = 0m;
+        public decimal totcalo_profil = 0m;
+        public decimal totprot_profil = 0m;
+        public decimal totgluc_profil = 0m;
+        public decimal prcalo = 0m;
+        public decimal prprot = 0m;
+        public decimal prgluc = 0m;
+        public decimal calc_prot = 0m;
+        public decimal calc_gluc = 0m;
+        public decimal calc_lipi = 0m;
+        public decimal calc_calo = 0m;
+        public string tmp = "";
+        public string search = "";
+        public string sort = "";
+        public string ligne1 = "";
+        public string result = "";
+        public char verif3;
 
         public Form1()
         {

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Lorvinia.Tests
+{
+    /// <summary>
+    /// Answers the message boxes and dialogs that a call opens: a WinForms timer ticks inside
+    /// their modal loop, records each message box text and closes it with Reponse, and hands
+    /// every other new form to the test's own dialogue action.
+    /// </summary>
+    public class Repondeur
+    {
+        public List<string> Messages = new List<string>();
+        public DialogResult Reponse = DialogResult.OK;
+        public Action<Form> Dialogue = f => f.Close();
+
+        public List<string> Pendant(Action action)
+        {
+            HashSet<Form> avant = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) avant.Add(f);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (avant.Contains(f) || !f.Visible) continue;
+                    FieldInfo texte = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (texte != null)
+                    {
+                        Messages.Add((string)texte.GetValue(f));
+                        f.DialogResult = Reponse;
+                    }
+                    else
+                    {
+                        avant.Add(f);
+                        Dialogue(f);
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return Messages;
+        }
+    }
+
+    static class Formes
+    {
+        public static IEnumerable<Form> Cast(this FormCollection formes)
+        {
+            foreach (Form f in formes) yield return f;
+        }
+    }
+}
