@@ -62,11 +62,12 @@ namespace Lorvinia.Tests
             f.GetType().GetMethod(gestionnaire, Tout).Invoke(f, new object[] { null, e ?? EventArgs.Empty });
         }
 
-        /// <summary>Selects a node as a click does: the tree's AfterSelect handler runs.</summary>
+        /// <summary>Selects a node as a click does: the tree gets its window, so AfterSelect runs.</summary>
         public static void Choisir(this Form f, string arbre, TreeNode noeud)
         {
-            f.Controle<TreeView>(arbre).SelectedNode = noeud;
-            f.Appeler(arbre + "_AfterSelect", new TreeViewEventArgs(noeud, TreeViewAction.ByMouse));
+            TreeView t = f.Controle<TreeView>(arbre);
+            IntPtr poignee = t.Handle;
+            t.SelectedNode = noeud;
         }
 
         public static string Texte(this Form f, string nom)

@@ -8,7 +8,8 @@ namespace Lorvinia.Tests
     /// <summary>
     /// Answers the message boxes and dialogs that a call opens: a WinForms timer ticks inside
     /// their modal loop, records each message box text and closes it with Reponse, and hands
-    /// every other new form to the test's own dialogue action.
+    /// every other new form to the test's own dialogue action; what that action throws
+    /// closes the form and is thrown again once the call returns.
     /// </summary>
     public class Repondeur
     {
@@ -20,6 +21,7 @@ namespace Lorvinia.Tests
         {
             HashSet<Form> avant = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) avant.Add(f);
+            Exception erreur = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -34,14 +36,21 @@ namespace Lorvinia.Tests
                     }
                     else
                     {
+                        // Run outside the tick: Mono's timer does not tick again until its handler
+                        // returns, and the dialogue may open message boxes of its own.
                         avant.Add(f);
-                        Dialogue(f);
+                        f.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try { Dialogue(f); }
+                            catch (Exception ex) { erreur = erreur ?? ex; f.Close(); }
+                        }));
                     }
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (erreur != null) throw new Exception("dialogue", erreur);
             return Messages;
         }
     }
