@@ -60,7 +60,7 @@ namespace TELNOVIA
 				{
 					MessageBox.Show("You must input a quantity","LORVINIA 2006");
 				}
-				textBox15.Focus();
+				textBox19.Focus();
 			}
 		}
 
