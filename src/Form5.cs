@@ -195,7 +195,7 @@ namespace TELNOVIA
             double calories = be;
             if (listBox1.SelectedIndex == 0) calories = be - 500;
             if (listBox1.SelectedIndex == 2) calories = be + 500;
-            IMC.Text = Math.Round(poids / (taille / 100 * taille / 100), 1).ToString(virgule);
+            IMC.Text = (poids / (taille / 100 * taille / 100)).ToString("0.0", virgule);
             MB.Text = mb.ToString(virgule);
             BE.Text = be.ToString(virgule);
             textBox11.Text = calories.ToString(virgule);
