@@ -91,9 +91,9 @@ namespace TELNOVIA
                     }
                     string aliment = dr["aliment"].ToString();
                     if (aliment.StartsWith("---")) aliment = "Rec. " + aliment.Substring(3);
-                    lignes.Add("    " + dr["qte"] + " " + dr["unite"] + " " + aliment + " : " + dr["calorie"] + " Cal. " + dr["proteine"] + " Prot. " + dr["glucide"] + " Gluc. " + dr["lipide"] + " Lip.");
                     if (periode != "6")
                     {
+                        lignes.Add("    " + dr["qte"] + " " + dr["unite"] + " " + aliment + " : " + dr["calorie"] + " Cal. " + dr["proteine"] + " Prot. " + dr["glucide"] + " Gluc. " + dr["lipide"] + " Lip.");
                         total[0] += Convert.ToDecimal(dr["calorie"].ToString(), virgule);
                         total[1] += Convert.ToDecimal(dr["proteine"].ToString(), virgule);
                         total[2] += Convert.ToDecimal(dr["glucide"].ToString(), virgule);
@@ -101,6 +101,8 @@ namespace TELNOVIA
                     }
                     else
                     {
+                        // Comme la vue du jour : poids et unité du profil, puis les calories dépensées.
+                        lignes.Add("    " + dr["qte"] + " " + dr["unite"] + " " + aliment + " : " + dr["proteine"] + " " + dr["glucide"] + " = " + dr["calorie"] + " Cal.");
                         total[0] -= Convert.ToDecimal(dr["calorie"].ToString(), virgule);
                     }
                 }
@@ -119,7 +121,7 @@ namespace TELNOVIA
 
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Font police = new Font(FontFamily.GenericMonospace, 10F);
+            Font police = new Font(FontFamily.GenericMonospace, 8F);
             float y = e.MarginBounds.Top;
             e.Graphics.DrawString(Text, police, Brushes.Black, e.MarginBounds.Left, y);
             y += 2 * police.GetHeight(e.Graphics);
