@@ -52,6 +52,7 @@ namespace TELNOVIA
         {
             PrintPreviewDialog apercu = new PrintPreviewDialog();
             apercu.Document = printDocument1;
+            apercu.WindowState = FormWindowState.Maximized;
             apercu.ShowDialog();
         }
 
