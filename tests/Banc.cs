@@ -67,6 +67,7 @@ namespace Lorvinia.Tests
         {
             TreeView t = f.Controle<TreeView>(arbre);
             IntPtr poignee = t.Handle;
+            t.SelectedNode = null;
             t.SelectedNode = noeud;
         }
 
