@@ -23,7 +23,6 @@ namespace TELNOVIA
         public string profil = "";
         public string LANGUE = "FR";
         public string CHEMIN = Path.GetDirectoryName(Application.ExecutablePath);
-        public Talralin.Utility.syskshellsystem.syskshell mylib = new Talralin.Utility.syskshellsystem.syskshell();
         private DataTable constantes;
         private DataRow[] lignes = new DataRow[0];
 
@@ -46,7 +45,7 @@ namespace TELNOVIA
             }
             foreach (TextBox nombre in new TextBox[] { textBox1, textBox2, textBox3, textBox4 })
             {
-                nombre.TextChanged += new EventHandler(nombre_TextChanged);
+                nombre.TextChanged += Form3.Nombre(LANGUE);
             }
             button1.Text = lib[6];
             button2.Text = lib[7];
@@ -90,19 +89,6 @@ namespace TELNOVIA
             }
         }
 
-        private void nombre_TextChanged(object sender, EventArgs e)
-        {
-            TextBox zone = (TextBox)sender;
-            if (!mylib.isreal(zone.Text, ","))
-            {
-                if (LANGUE == "FR")
-                    MessageBox.Show("Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal");
-                else
-                    MessageBox.Show("Incorrect Caracter for digit - Use comma as decimal separator");
-                zone.Text = "";
-                zone.Focus();
-            }
-        }
 
         private void button1_Click(object sender, EventArgs e)
         {

@@ -21,7 +21,6 @@ namespace TELNOVIA
         public Button button2 = new Button();
         public string mode = "";
         public string LANGUE = "FR";
-        public Talralin.Utility.syskshellsystem.syskshell mylib = new Talralin.Utility.syskshellsystem.syskshell();
 
         public Form3(string langue)
         {
@@ -50,7 +49,7 @@ namespace TELNOVIA
             }
             foreach (TextBox nombre in new TextBox[] { textBox1, textBox4, textBox5, textBox6, textBox7 })
             {
-                nombre.TextChanged += new EventHandler(nombre_TextChanged);
+                nombre.TextChanged += Nombre(LANGUE);
             }
             button1.Bounds = new System.Drawing.Rectangle(165, 240, 120, 28);
             button2.Bounds = new System.Drawing.Rectangle(295, 240, 120, 28);
@@ -63,19 +62,25 @@ namespace TELNOVIA
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        // Même contrôle que les quantités de Form1 : un caractère refusé vide la zone.
-        private void nombre_TextChanged(object sender, EventArgs e)
+        /// <summary>
+        /// Même contrôle que les quantités de Form1 : un caractère que mylib.isreal refuse vide la
+        /// zone. Les autres dialogues branchent leurs zones de nombres sur ce gestionnaire.
+        /// </summary>
+        public static EventHandler Nombre(string langue)
         {
-            TextBox zone = (TextBox)sender;
-            if (!mylib.isreal(zone.Text, ","))
+            return delegate (object sender, EventArgs e)
             {
-                if (LANGUE == "FR")
-                    MessageBox.Show("Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal");
-                else
-                    MessageBox.Show("Incorrect Caracter for digit - Use comma as decimal separator");
-                zone.Text = "";
-                zone.Focus();
-            }
+                TextBox zone = (TextBox)sender;
+                if (!new Talralin.Utility.syskshellsystem.syskshell().isreal(zone.Text, ","))
+                {
+                    if (langue == "FR")
+                        MessageBox.Show("Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal");
+                    else
+                        MessageBox.Show("Incorrect Caracter for digit - Use comma as decimal separator");
+                    zone.Text = "";
+                    zone.Focus();
+                }
+            };
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -101,7 +101,7 @@ namespace TELNOVIA
                 ingredient[i].Bounds = new System.Drawing.Rectangle(x, 480, largeurs[i], 20);
                 if (i != 1 && i != 2)
                 {
-                    ingredient[i].TextChanged += new EventHandler(nombre_TextChanged);
+                    ingredient[i].TextChanged += Form3.Nombre(LANGUE);
                 }
                 Controls.Add(ingredient[i]);
                 x += largeurs[i] + 6;
@@ -116,7 +116,7 @@ namespace TELNOVIA
             button2.Bounds = new System.Drawing.Rectangle(805, 516, 115, 28);
             foreach (TextBox nombre in new TextBox[] { textBox1, textBox4, textBox5, textBox6, textBox7 })
             {
-                nombre.TextChanged += new EventHandler(nombre_TextChanged);
+                nombre.TextChanged += Form3.Nombre(LANGUE);
             }
             button1.Click += new EventHandler(button1_Click);
             button2.Click += new EventHandler(button2_Click);
@@ -199,19 +199,6 @@ namespace TELNOVIA
             }
         }
 
-        private void nombre_TextChanged(object sender, EventArgs e)
-        {
-            TextBox zone = (TextBox)sender;
-            if (!mylib.isreal(zone.Text, ","))
-            {
-                if (LANGUE == "FR")
-                    MessageBox.Show("Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal");
-                else
-                    MessageBox.Show("Incorrect Caracter for digit - Use comma as decimal separator");
-                zone.Text = "";
-                zone.Focus();
-            }
-        }
 
         private void button1_Click(object sender, EventArgs e)
         {

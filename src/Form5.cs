@@ -103,7 +103,7 @@ namespace TELNOVIA
             button2.Bounds = new System.Drawing.Rectangle(505, 330, 115, 28);
             foreach (TextBox nombre in new TextBox[] { textBox5, textBox6, textBox7, textBox8, textBox9, textBox10, textBox11, textBox12, textBox13, textBox14, textBox15, textBox16 })
             {
-                nombre.TextChanged += new EventHandler(nombre_TextChanged);
+                nombre.TextChanged += Form3.Nombre(LANGUE);
             }
             button1.Click += new EventHandler(button1_Click);
             button2.Click += new EventHandler(button2_Click);
@@ -137,19 +137,6 @@ namespace TELNOVIA
             }
         }
 
-        private void nombre_TextChanged(object sender, EventArgs e)
-        {
-            TextBox zone = (TextBox)sender;
-            if (!mylib.isreal(zone.Text, ","))
-            {
-                if (LANGUE == "FR")
-                    MessageBox.Show("Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal");
-                else
-                    MessageBox.Show("Incorrect Caracter for digit - Use comma as decimal separator");
-                zone.Text = "";
-                zone.Focus();
-            }
-        }
 
         private double nombre(TextBox zone)
         {

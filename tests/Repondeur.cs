@@ -21,6 +21,7 @@ namespace Lorvinia.Tests
         {
             HashSet<Form> avant = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) avant.Add(f);
+            HashSet<Form> vus = new HashSet<Form>();
             Exception erreur = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -39,6 +40,7 @@ namespace Lorvinia.Tests
                         // Run outside the tick: Mono's timer does not tick again until its handler
                         // returns, and the dialogue may open message boxes of its own.
                         avant.Add(f);
+                        vus.Add(f);
                         f.BeginInvoke((MethodInvoker)(() =>
                         {
                             try { Dialogue(f); }
@@ -49,7 +51,15 @@ namespace Lorvinia.Tests
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+                // Disposed here, not by the finalizer: Mono's finalizer of an owned form lays out
+                // its owner after GDI+ objects are gone and ends the process.
+                foreach (Form f in Application.OpenForms.Cast()) if (!avant.Contains(f)) vus.Add(f);
+                foreach (Form f in vus) if (!f.IsDisposed) f.Dispose();
+            }
             if (erreur != null) throw new Exception("dialogue", erreur);
             return Messages;
         }
