@@ -8,7 +8,6 @@ namespace TELNOVIA
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new Form1());
         }
     }

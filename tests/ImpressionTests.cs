@@ -25,7 +25,7 @@ namespace Lorvinia.Tests
             Planning.Ajouter(p, f, "2", "---Soupe", "300", "g", "10", "20", "5", "400", jour);
             Planning.Ajouter(p, f, "6", "Marche", "1", "heure", "70", "kg", "0", "200", jour);
             Planning.Ajouter(p, f, "4", "Pomme", "100", "g", "0,3", "14", "0,2", "52", jour.AddDays(1));
-            string dossierPdf = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string dossierPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
             DateTime debut = DateTime.Now.AddSeconds(-1);
             new Repondeur
             {
