@@ -8,7 +8,7 @@ namespace TELNOVIA
         [STAThread]
         static void Main()
         {
-            Application.Run(new Form1());
+            new Form1().ShowDialog();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using TELNOVIA;
 using Xunit;
@@ -9,17 +10,18 @@ namespace Lorvinia.Tests
     public class DemarrageTests
     {
         [Fact]
-        public void UnDossierSansLicenceAfficheLeMessageEtFerme()
+        public void LeDemarrageSansLicenceAfficheLesMessagesEtSeTermine()
         {
-            string vide = Path.Combine(Path.GetTempPath(), "lorvinia-vide-" + System.Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(vide);
-            Form1 f = new Form1();
-            f.CHEMIN = vide;
-            Repondeur r = new Repondeur();
-            r.Pendant(() => f.ShowDialog());
-            Assert.Equal("Le fichier " + vide + "\\demolorvinia.lic n'existe pas", r.Messages[0]);
-            Assert.False(f.Visible);
-            Assert.False(File.Exists(Path.Combine(vide, "lorvinia.lic")));
+            // Program.Main takes the folder of the running exe, here the test runner's, which has no licence.
+            // Only the message boxes are answered: Form1 must close itself and Main return.
+            string dossier = Path.GetDirectoryName(Application.ExecutablePath);
+            Repondeur r = new Repondeur { Dialogue = f => { } };
+            Thread demarrage = new Thread(() => r.Pendant(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null))) { IsBackground = true };
+            demarrage.SetApartmentState(ApartmentState.STA);
+            demarrage.Start();
+            Assert.True(demarrage.Join(60000), "Program.Main ne rend pas la main");
+            Assert.Equal("Le fichier " + dossier + "\\demolorvinia.lic n'existe pas", r.Messages[0]);
+            Assert.False(File.Exists(Path.Combine(dossier, "lorvinia.lic")));
         }
 
         [Fact]
