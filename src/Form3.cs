@@ -93,6 +93,14 @@ namespace TELNOVIA
                     MessageBox.Show("Input the food name and category", "LORVINIA 2006");
                 return;
             }
+            if (textBox1.Text.Trim() == "" || textBox4.Text.Trim() == "" || textBox5.Text.Trim() == "" || textBox6.Text.Trim() == "" || textBox7.Text.Trim() == "")
+            {
+                if (LANGUE == "FR")
+                    MessageBox.Show("Saisir la quantité de référence, les protéines, les glucides, les lipides et les calories", "LORVINIA 2006");
+                else
+                    MessageBox.Show("Input the reference quantity, protein, carbohydrate, fat and calories", "LORVINIA 2006");
+                return;
+            }
             mode = "A";
             Close();
         }

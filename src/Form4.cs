@@ -7,8 +7,8 @@ namespace TELNOVIA
 {
     /// <summary>
     /// Recette personnelle (mesrecettes.xml, mesrecettesdetails.xml) : mode "A" ajout, "M"
-    /// modification, "V" visualisation. Form1 relit les champs et les lignes de listBox1 quand mode
-    /// vaut encore "A" ou "M" à la fermeture. Form7 est le même dialogue sur les recettes de la base.
+    /// modification, "V" visualisation. Seul Valider laisse mode à "A" ou "M" : Form1 relit alors les
+    /// champs et les lignes de listBox1. Form7 est le même dialogue sur les recettes de la base.
     /// </summary>
     public class Form4 : Form
     {
@@ -128,6 +128,7 @@ namespace TELNOVIA
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             Load += new EventHandler(Form4_Load);
+            FormClosing += delegate { if (DialogResult != DialogResult.OK && this.mode != "V") this.mode = ""; };
         }
 
         /// <summary>
@@ -210,15 +211,11 @@ namespace TELNOVIA
                     MessageBox.Show("Input the recipe name", "LORVINIA 2006");
                 return;
             }
-            Close();
+            DialogResult = DialogResult.OK;
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            if (mode != "V")
-            {
-                mode = "";
-            }
             Close();
         }
 

@@ -76,7 +76,7 @@ namespace Lorvinia.Tests
             Assert.Equal(new object[] { "Pomme", "100", "g", "0,3", "14", "0,2", "52", "Favoris" },
                 new[] { favori["aliment"], favori["pour"], favori["unite"], favori["proteine"], favori["glucide"], favori["lipide"], favori["calorie"], favori["categorie"] });
 
-            // Form3 refuses a letter in a number box and an empty category, then adds.
+            // Form3 refuses a letter in a number box, an empty category and an empty calorie box, then adds.
             r = new Repondeur();
             int essai = 0;
             r.Dialogue = dlg =>
@@ -86,12 +86,14 @@ namespace Lorvinia.Tests
                 d3.textBox7.Text = "5x";
                 Assert.Equal("", d3.textBox7.Text);
                 Remplir(dlg, "", "Kiwi");
+                Remplir(dlg, "Fruits", "Kiwi", "100", "g", "1", "10", "0,5", "");
                 essai = d3.mode == "" ? 1 : 2;
                 Remplir(dlg, "Fruits", "Kiwi", "100", "g", "1", "10", "0,5", "61");
             };
             r.Pendant(() => f.Appeler("pictureBox26_Click"));
             Assert.Equal(1, essai);
-            Assert.Equal(new[] { "Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal", "Saisir le nom et la catégorie de l'aliment" }, r.Messages);
+            Assert.Equal(new[] { "Caractère incorrect pour un nombre - Utiliser la virgule comme séparateur décimal", "Saisir le nom et la catégorie de l'aliment",
+                "Saisir la quantité de référence, les protéines, les glucides, les lipides et les calories" }, r.Messages);
             Assert.Equal("4 aliments trouvés", f.Texte("label2"));
             Assert.Equal("Kiwi", Lire(Path.Combine(d, "aliments.xml")).Rows[4]["aliment"]);
 

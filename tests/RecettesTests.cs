@@ -47,6 +47,9 @@ namespace Lorvinia.Tests
         // Add, modify, view and delete one recipe through the four buttons of a recipe tab.
         static void Parcours(string d, Form1 f, string fichier, string arbre, string ajout, string modif, string vue, string suppression)
         {
+            // Closed by its close box, not by OK, the dialog saves nothing.
+            new Repondeur { Dialogue = dlg => dlg.Close() }.Pendant(() => f.Appeler(ajout));
+            Assert.Equal(1, Lire(d, fichier + ".xml").Rows.Count);
             new Repondeur { Dialogue = Saisir }.Pendant(() => f.Appeler(ajout));
             DataRow r = Lire(d, fichier + ".xml").Rows[1];
             Assert.Equal(new object[] { "Salade", "Entrées", "100", "1", "Bon marché", "Mélanger.", "" }, new[] { r["aliment"], r["categorie"], r["calorie"], r["difficulte"], r["cout"], r["details"], r["image"] });
