@@ -409,13 +409,14 @@ namespace TELNOVIA
                 ds.ReadXml(CHEMIN + "\\profils.xml");
                 ds.Dispose();
                 // Removes every row with that name and rewrites the file with the rest.
+                // The schema goes with them, so the file keeps its columns when no row is left.
                 search = "profil <> '"+myprofil.Replace("'", "''")+"'";
                 sort = "profil ASC";
                 DataRow[] rows = ds.Tables[0].Select(search, sort);
                 DataTable dt = ds.Tables[0].Clone();
                 foreach (DataRow row in rows)
                     dt.ImportRow(row);
-                dt.WriteXml(CHEMIN + "\\profils.xml");
+                dt.WriteXml(CHEMIN + "\\profils.xml", XmlWriteMode.WriteSchema);
             }
             catch (Exception ex)
             {

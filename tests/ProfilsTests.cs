@@ -47,11 +47,28 @@ namespace Lorvinia.Tests
         }
 
         [Fact]
-        public void NouveauProfilPlafondDoublonModificationActuelEtSuppression()
+        public void ModificationNouveauProfilPlafondDoublonActuelEtSuppression()
         {
             string d = Banc.Dossier();
             Form1 f = Banc.Ouvrir(d);
             ListBox liste = f.Controle<ListBox>("listBox3");
+            // The shipped data has one profile, the current one: modifying it replaces its row.
+            liste.SelectedIndex = 0;
+            new Repondeur
+            {
+                Dialogue = dlg =>
+                {
+                    Form5 p = (Form5)dlg;
+                    Assert.True(p.textBox3.ReadOnly);
+                    Assert.Equal(1, p.listBox1.SelectedIndex);
+                    p.textBox11.Text = "1800";
+                    p.button1.PerformClick();
+                }
+            }.Pendant(() => f.Appeler("button4_Click"));
+            DataRow profil = Profils(d).Rows[0];
+            Assert.Equal(1, Profils(d).Rows.Count);
+            Assert.Equal(new object[] { "Profil", "OUI", "1800" }, new[] { profil["profil"], profil["default"], profil["calmax"] });
+
             Repondeur r = new Repondeur
             {
                 Dialogue = dlg =>
@@ -76,22 +93,6 @@ namespace Lorvinia.Tests
             r = new Repondeur();
             r.Pendant(() => f.Appeler("button3_Click"));
             Assert.Equal(new[] { "Votre licence permet de saisir jusqu'à un maximum de 2 profils" }, r.Messages);
-
-            liste.SelectedIndex = 1;
-            new Repondeur
-            {
-                Dialogue = dlg =>
-                {
-                    Form5 p = (Form5)dlg;
-                    Assert.True(p.textBox3.ReadOnly);
-                    Assert.Equal(1, p.listBox1.SelectedIndex);
-                    p.textBox11.Text = "1800";
-                    p.button1.PerformClick();
-                }
-            }.Pendant(() => f.Appeler("button4_Click"));
-            Assert.Equal(2, Profils(d).Rows.Count);
-            DataRow profil = Profils(d).Select("profil = 'Profil'")[0];
-            Assert.Equal(new object[] { "OUI", "1800" }, new[] { profil["default"], profil["calmax"] });
 
             r = new Repondeur();
             liste.SelectedIndex = 1;
