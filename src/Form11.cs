@@ -48,15 +48,13 @@ namespace TELNOVIA
             StartPosition = FormStartPosition.CenterParent;
         }
 
+        // Imprime sur l'imprimante par défaut.
         private void button1_Click(object sender, EventArgs e)
         {
-            PrintPreviewDialog apercu = new PrintPreviewDialog();
-            apercu.Document = printDocument1;
-            apercu.WindowState = FormWindowState.Maximized;
-            apercu.ShowDialog();
+            printDocument1.Print();
         }
 
-        // Relit le planning à chaque impression : l'aperçu puis l'imprimante repartent du début.
+        // Relit le planning à chaque impression, qui repart du début.
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
         {
             CultureInfo virgule = new CultureInfo("fr-FR");

@@ -10,8 +10,8 @@ using Xunit;
 namespace Lorvinia.Tests
 {
     /// <summary>
-    /// Prints through Form1's print buttons on the default printer, the cups-pdf printer that
-    /// .ci/run sets up, and reads back the PDF it writes.
+    /// Prints through Form1's print buttons and the dialog's own button on the default printer,
+    /// the cups-pdf printer that .ci/run sets up, and reads back the PDF it writes.
     /// </summary>
     public class ImpressionTests
     {
@@ -32,7 +32,7 @@ namespace Lorvinia.Tests
                 Dialogue = dlg =>
                 {
                     Form11 impression = (Form11)dlg;
-                    impression.printDocument1.Print();
+                    impression.button1.PerformClick();
                     impression.Close();
                 }
             }.Pendant(() => f.Appeler(bouton));
