@@ -41,9 +41,10 @@ namespace TELNOVIA
                 if (searchst != "")
                 {
                     // Doubling single quotes keeps the term inside the quoted Like literal of the
-                    // DataTable.Select expression. The % on both sides makes it a "contains"
+                    // DataTable.Select expression, and brackets make *, %, [ and ] plain
+                    // characters of the pattern. The % on both sides makes it a "contains"
                     // match. An empty term leaves search empty, which selects every row.
-                    search = "exercice Like '%" + searchst.Replace("'", "''") + "%'";
+                    search = "exercice Like '%" + System.Text.RegularExpressions.Regex.Replace(searchst, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                 }
                 sort = "exercice ASC";
                 // The sort orders entries by name within each category. Categories are numbered in
@@ -242,7 +243,7 @@ namespace TELNOVIA
                 search = "";
                 if (searchst != "")
                 {
-                    search = "aliment Like '%" + searchst.Replace("'", "''") + "%'";
+                    search = "aliment Like '%" + System.Text.RegularExpressions.Regex.Replace(searchst, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                 }
                 sort = "aliment ASC";
                 DataRow[] ca = drs.Tables[0].Select(search, sort);
@@ -418,7 +419,7 @@ namespace TELNOVIA
                 search = "";
                 if (searchst != "")
                 {
-                    search = "aliment Like '%" + searchst.Replace("'", "''") + "%'";
+                    search = "aliment Like '%" + System.Text.RegularExpressions.Regex.Replace(searchst, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                 }
                 sort = "aliment ASC";
                 DataRow[] ca = drs.Tables[0].Select(search, sort);
@@ -587,7 +588,7 @@ namespace TELNOVIA
                 search = "";
                 if (searchst != "")
                 {
-                    search = "aliment Like '%" + searchst.Replace("'", "''") + "%'";
+                    search = "aliment Like '%" + System.Text.RegularExpressions.Regex.Replace(searchst, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
                 }
                 sort = "aliment ASC";
                 DataRow[] ca = drs.Tables[0].Select(search, sort);

@@ -36,7 +36,7 @@ namespace TELNOVIA
                 search = "";
 
                 if (searchst != "")
-                    search = "aliment Like '%" + searchst.Replace("'", "''") + "%'";
+                    search = "aliment Like '%" + System.Text.RegularExpressions.Regex.Replace(searchst, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'";
 
                 sort = "aliment ASC";
                 DataRow[] rows = ds.Tables[0].Select(search, sort);

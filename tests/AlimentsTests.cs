@@ -53,6 +53,11 @@ namespace Lorvinia.Tests
             Repondeur r = new Repondeur();
             r.Pendant(() => f.Appeler("pictureBox3_Click"));
             Assert.Equal(new[] { "Saisir un ou plusieurs mots clés de recherche" }, r.Messages);
+            f.Controle<TextBox>("textBox1").Text = "P*e [";
+            r = new Repondeur();
+            r.Pendant(() => f.Appeler("pictureBox3_Click"));
+            Assert.Empty(r.Messages);
+            Assert.Equal("0 aliments trouvés", f.Texte("label2"));
 
             Banc.Poser(f, "Z_MAXALIM", 2);
             f.init_aliments("");

@@ -39,6 +39,11 @@ namespace Lorvinia.Tests
             Assert.Equal("Poids de Profil : 154 lbs = 279,41 Calories dép.", f.Texte("label80"));
 
             Poids(f, d, "70", "kg");
+            f.Controle<TextBox>("textBox21").Text = "M*e [";
+            r = new Repondeur();
+            r.Pendant(() => f.Appeler("textBox21_KeyDown", new KeyEventArgs(Keys.Enter)));
+            Assert.Empty(r.Messages);
+            Assert.Equal("0 exercices trouvés", f.Texte("label73"));
             f.Controle<TextBox>("textBox21").Text = "nat";
             f.Appeler("textBox21_KeyDown", new KeyEventArgs(Keys.Enter));
             Assert.Equal("1 exercices trouvés", f.Texte("label73"));

@@ -145,6 +145,12 @@ namespace Lorvinia.Tests
             Repondeur r = new Repondeur();
             r.Pendant(() => f.Appeler("pictureBox32_Click"));
             Assert.Equal(new[] { "Votre licence permet d'obtenir un maximum de 1 recipes" }, r.Messages);
+
+            f.Controle<TextBox>("textBox20").Text = "S*e [";
+            r = new Repondeur();
+            r.Pendant(() => f.Appeler("pictureBox36_Click"));
+            Assert.Empty(r.Messages);
+            Assert.Equal("0 recettes trouvées", f.Texte("label72"));
         }
     }
 }
