@@ -345,10 +345,12 @@ namespace TELNOVIA
             this.label8.Bounds = new System.Drawing.Rectangle(380, 60, 70, 18);
             // textBox3
             this.textBox3.Bounds = new System.Drawing.Rectangle(10, 86, 70, 20);
+            this.textBox3.ReadOnly = true;
             // label10
             this.label10.Bounds = new System.Drawing.Rectangle(86, 88, 70, 18);
             // textBox4
             this.textBox4.Bounds = new System.Drawing.Rectangle(160, 86, 70, 20);
+            this.textBox4.ReadOnly = true;
             // label14
             this.label14.Bounds = new System.Drawing.Rectangle(236, 88, 70, 18);
             // label9
@@ -432,10 +434,12 @@ namespace TELNOVIA
             this.label43.Bounds = new System.Drawing.Rectangle(380, 60, 70, 18);
             // textBox10
             this.textBox10.Bounds = new System.Drawing.Rectangle(10, 86, 70, 20);
+            this.textBox10.ReadOnly = true;
             // label38
             this.label38.Bounds = new System.Drawing.Rectangle(86, 88, 70, 18);
             // textBox9
             this.textBox9.Bounds = new System.Drawing.Rectangle(160, 86, 70, 20);
+            this.textBox9.ReadOnly = true;
             // label37
             this.label37.Bounds = new System.Drawing.Rectangle(10, 124, 40, 18);
             // textBox11
@@ -534,10 +538,12 @@ namespace TELNOVIA
             this.label54.Bounds = new System.Drawing.Rectangle(380, 60, 70, 18);
             // textBox13
             this.textBox13.Bounds = new System.Drawing.Rectangle(10, 86, 70, 20);
+            this.textBox13.ReadOnly = true;
             // label48
             this.label48.Bounds = new System.Drawing.Rectangle(86, 88, 70, 18);
             // textBox14
             this.textBox14.Bounds = new System.Drawing.Rectangle(160, 86, 70, 20);
+            this.textBox14.ReadOnly = true;
             // label47
             this.label47.Bounds = new System.Drawing.Rectangle(10, 124, 40, 18);
             // textBox15
@@ -616,10 +622,12 @@ namespace TELNOVIA
             this.label66.Bounds = new System.Drawing.Rectangle(380, 60, 70, 18);
             // textBox17
             this.textBox17.Bounds = new System.Drawing.Rectangle(10, 86, 70, 20);
+            this.textBox17.ReadOnly = true;
             // label61
             this.label61.Bounds = new System.Drawing.Rectangle(86, 88, 70, 18);
             // textBox18
             this.textBox18.Bounds = new System.Drawing.Rectangle(160, 86, 70, 20);
+            this.textBox18.ReadOnly = true;
             // label70
             this.label70.Bounds = new System.Drawing.Rectangle(10, 124, 40, 18);
             // textBox19
