@@ -543,12 +543,12 @@ namespace TELNOVIA
         {
             // The controls must exist before anything below touches tabControl2.
             InitializeComponent();
-            // The true argument applies the user's own regional overrides on top of fr-FR; only
-            // the decimal separator is reset below.
-            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("fr-FR", true);
-            // Forced after construction, so a decimal separator the user has changed in Windows
-            // regional settings does not replace the comma. Under this culture "12,5" parses as
-            // 12.5, and a point is not taken as the decimal separator.
+            // The false argument leaves out the user's own regional overrides, so dates keep the
+            // ten-character dd/MM/yyyy that the day keys are cut from and the thousands separator
+            // stays a space.
+            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("fr-FR", false);
+            // The comma is set again, so under this culture "12,5" parses as 12.5, and a point is
+            // not taken as the decimal separator.
             culture.NumberFormat.NumberDecimalSeparator = ",";
             // This only sets CurrentCulture (number and date formatting and parsing) on the thread
             // building the form. CurrentUICulture and any other thread keep their own culture. The

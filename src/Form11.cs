@@ -57,7 +57,7 @@ namespace TELNOVIA
         // Relit le planning à chaque impression, qui repart du début.
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
         {
-            CultureInfo virgule = new CultureInfo("fr-FR");
+            CultureInfo virgule = new CultureInfo("fr-FR", false);
             lignes.Clear();
             position = 0;
             try

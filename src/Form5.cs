@@ -45,7 +45,7 @@ namespace TELNOVIA
         public string LANGUE = "FR";
         public ListBox profils;
         public Talralin.Utility.syskshellsystem.syskshell mylib = new Talralin.Utility.syskshellsystem.syskshell();
-        private CultureInfo virgule = new CultureInfo("fr-FR");
+        private CultureInfo virgule = new CultureInfo("fr-FR", false);
 
         public Form5(string mode, ListBox profils, string langue)
         {

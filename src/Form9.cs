@@ -40,7 +40,7 @@ namespace TELNOVIA
 
         private void button1_Click(object sender, EventArgs e)
         {
-            CultureInfo virgule = new CultureInfo("fr-FR");
+            CultureInfo virgule = new CultureInfo("fr-FR", false);
             listBox1.Items.Clear();
             try
             {
