@@ -157,9 +157,9 @@ namespace TELNOVIA
 							{
 								MessageBox.Show("Impossible to read/write file \\\\mesrecettes.xml","Error Lorvinia");
 							}
-							// Close() does not stop this method, so the details step below still
-							// runs.
+							// Close() does not stop this method, so return skips the details step.
 							Close();
+							return;
 						}
 						try 
 						{
@@ -278,6 +278,7 @@ namespace TELNOVIA
 						}
 						MessageBox.Show(x.Message);
 						Close();
+						return;
 					}
 					try 
 					{
@@ -418,12 +419,11 @@ namespace TELNOVIA
 						catch(Exception x)
 						{
 							MessageBox.Show(x.Message);
+							return;
 						}
 						//AJOUT DE LA NOUVELLE RECETTE MODIFIE
 						try 
 						{
-							// This runs even if the removal above failed, so in that case the file
-							// can end up with two rows under the same name.
 							System.Data.DataSet axds = new System.Data.DataSet("RECORD");
 							axds.ReadXml(CHEMIN+"\\mesrecettes.xml");
 							axds.Dispose();
@@ -472,6 +472,7 @@ namespace TELNOVIA
 							// As in add, closing the form does not skip the details step that
 							// follows.
 							Close();
+							return;
 						}
 						try 
 						{

@@ -80,6 +80,7 @@ namespace TELNOVIA
 					else
 						MessageBox.Show("Impossible to read/write file \\\\recettes.xml", "Error Lorvinia");
 					this.Close();
+					return;
 				}
 				try 
 				{
@@ -224,6 +225,7 @@ namespace TELNOVIA
 						catch (Exception ex) 
 						{
 							MessageBox.Show(ex.Message); 
+							return;
 						}
 						try 
 						{
@@ -267,6 +269,7 @@ namespace TELNOVIA
 							else
 								MessageBox.Show("Impossible to read/write file \\\\recettes.xml", "Error Lorvinia");
 							this.Close();
+							return;
 						}
 						try 
 						{
