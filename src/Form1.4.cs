@@ -193,6 +193,8 @@ namespace TELNOVIA
                     // removes nothing.
                     search = "aliment <> '" + aliment.Replace("'", "''") + "'";
                     sort = "aliment ASC";
+                    // Case-sensitive, so a food whose name differs only in case is kept.
+                    dataset.Tables[0].CaseSensitive = true;
                     DataRow[] foundrows;
                     foundrows = dataset.Tables[0].Select(search, sort);
                     DataTable importDataTable;

@@ -316,6 +316,7 @@ namespace TELNOVIA
                         e.Graphics.DrawString(this.listBox1.Items[e.Index].ToString(), e.Font, Brushes.Black, e.Bounds, StringFormat.GenericDefault);
                     }  
                 }
+                boldFont.Dispose();
             }
         }
         private void listBox1_SelectedIndexChanged(object sender, System.EventArgs e)
