@@ -13,16 +13,16 @@ namespace Lorvinia.Tests
             string d = Banc.Dossier();
             string vide = Path.Combine(d, "vide");
             Directory.CreateDirectory(Path.Combine(d, "system"));
-            File.WriteAllLines(Path.Combine(d, "system", "system.dat"), new[] { "", "skin=bleu", "language=US" });
+            File.WriteAllLines(Path.Combine(d, "system", "system.dat"), new[] { "", "a=1", "skin=bleu", "language=US" });
             File.WriteAllLines(Path.Combine(d, "system", "skins.dat"), new[] { "fond===blanc", "titre===Lorvinia" });
             File.WriteAllLines(Path.Combine(d, "theme.skin"), new[] { "couleur=rouge", "police=Arial" });
             Directory.CreateDirectory(Path.Combine(d + "kernel", "codesource"));
-            File.WriteAllLines(Path.Combine(d + "kernel", "codesource", "k.system"), new[] { "imagebg=fond.jpg" });
+            File.WriteAllLines(Path.Combine(d + "kernel", "codesource", "k.system"), new[] { "v=1", "imagebg=fond.jpg" });
             File.WriteAllLines(Path.Combine(d, "appli.ksh"), new[] { "  _ICONEAPPLICATION lorvinia.ico", "_APPLICATION  dietetique " });
             File.WriteAllLines(Path.Combine(d, "flag.txt"), new[] { "  LORVINIA_OK  " });
 
-            Assert.Equal(new[] { "US", "bleu", "Lorvinia", "blanc", "Arial", "fond.jpg", "DIETETIQUE", "LORVINIA.ICO" },
-                new[] { lib.Get_langue(d), lib.Get_skin(d), lib.Get_skindat(d, "titre"), lib.Ecrit_fichierdat(d, "fond"), lib.Get_element_skin(Path.Combine(d, "theme.skin"), "POLICE="),
+            Assert.Equal(new[] { "US", "bleu", "Lorvinia", "blanc", "Arial", "", "fond.jpg", "DIETETIQUE", "LORVINIA.ICO" },
+                new[] { lib.Get_langue(d), lib.Get_skin(d), lib.Get_skindat(d, "titre"), lib.Ecrit_fichierdat(d, "fond"), lib.Get_element_skin(Path.Combine(d, "theme.skin"), "POLICE="), lib.Get_element_skin(Path.Combine(d, "theme.skin"), "taille="),
                     lib.Get_imagebk(d), lib.Get_typeapplicationksh(Path.Combine(d, "appli.ksh")), lib.Get_iconeapplication(Path.Combine(d, "appli.ksh")) });
             Assert.Equal(new[] { 1, 0 }, new[] { lib.verif_flag_file(Path.Combine(d, "flag.txt"), "lorvinia"), lib.verif_flag_file(Path.Combine(d, "flag.txt"), "OK") });
 

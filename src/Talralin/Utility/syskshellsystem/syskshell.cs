@@ -158,12 +158,13 @@ namespace Talralin.Utility.syskshellsystem
 
 		public string Get_langue(string chemin) {
 			trouve=0;
+			result = "";
 			try {
 				StreamReader fichlect = new StreamReader(chemin + "\\system\\system.dat");
 				ligne1 = fichlect.ReadLine();
 				while (ligne1 != null && trouve == 0) {
 					if (ligne1.Trim() != "") {
-						if (ligne1.Substring(0, 9).ToLower() == "language=") {
+						if (ligne1.Length >= 9 && ligne1.Substring(0, 9).ToLower() == "language=") {
 							trouve = 1;
 							result = ligne1.Substring(9);
 						}
@@ -179,12 +180,13 @@ namespace Talralin.Utility.syskshellsystem
 		
 		public string Get_skin(string chemin) {
 			trouve=0;
+			result = "";
 			try {
 				StreamReader fichlect = new StreamReader(chemin + "\\system\\system.dat");
 				ligne1 = fichlect.ReadLine();
 				while (ligne1 != null && trouve == 0) {
 					if (ligne1.Trim() != "") {
-						if (ligne1.Substring(0, 5).ToLower() == "skin=") {
+						if (ligne1.Length >= 5 && ligne1.Substring(0, 5).ToLower() == "skin=") {
 							trouve = 1;
 							result = ligne1.Substring(5);
 						}
@@ -251,6 +253,7 @@ namespace Talralin.Utility.syskshellsystem
 		public string Get_element_skin(string skinfile, string element) {
 			int lgelement = element.Length;
 			trouve = 0;
+			result = "";
 			try {
 				StreamReader fichskin = new StreamReader(skinfile);
 				ligne1 = fichskin.ReadLine();
@@ -300,12 +303,15 @@ namespace Talralin.Utility.syskshellsystem
 
 			mygr.DrawString (txt,drawFont,drawBrush,10,2 );
 			mygr.DrawImage(imgfm,bigf-3,0,3,20 );
+			imgme.Dispose(); imgmm.Dispose(); imgfm.Dispose();
+			drawFont.Dispose(); drawBrush.Dispose();
 
 					
 		}
 
 		public string Get_imagebk(string chemin) {
 			trouve=0;
+			result = "";
 
 			try {
 				StreamReader fichlect = new StreamReader(chemin + "kernel\\codesource\\k.system");
@@ -313,7 +319,7 @@ namespace Talralin.Utility.syskshellsystem
 				ligne1 = fichlect.ReadLine();
 				while (ligne1 != null && trouve == 0) {
 					if (ligne1.Trim() != "") { 
-						if (ligne1.Substring(0, 8) == "imagebg=") {
+						if (ligne1.Length >= 8 && ligne1.Substring(0, 8) == "imagebg=") {
 							trouve = 1;
 							result = ligne1.Substring(8);
 						}
@@ -334,7 +340,7 @@ namespace Talralin.Utility.syskshellsystem
 				StreamReader fichlect = new StreamReader(file);
 
 				line = fichlect.ReadLine();
-				line = line.Trim();
+				line = (line ?? "").Trim();
 				trouve=0;
 				typeapp ="0";
 				numligne = 0;
@@ -365,7 +371,7 @@ namespace Talralin.Utility.syskshellsystem
 				StreamReader fichlect = new StreamReader(file);
 				
 				line = fichlect.ReadLine();
-				line = line.Trim();
+				line = (line ?? "").Trim();
 				trouve=0;
 				typeapp ="0";
 				numligne = 0;
@@ -433,7 +439,7 @@ namespace Talralin.Utility.syskshellsystem
 				StreamReader fichlect = new StreamReader(pathfile);
 				trouve=0;
 				line = fichlect.ReadLine();
-				line = line.Trim();
+				line = (line ?? "").Trim();
 				if(line.Trim()!="" && line.Trim().Length>=flag.Trim().Length) { 
 					if(line.Trim().Substring(0,flag.Trim().Length).ToUpper()==flag.Trim().ToUpper()) { 
 						trouve =1;
