@@ -681,10 +681,12 @@ namespace TELNOVIA
             this.label80.Bounds = new System.Drawing.Rectangle(10, 58, 460, 18);
             // textBox23
             this.textBox23.Bounds = new System.Drawing.Rectangle(10, 86, 70, 20);
+            this.textBox23.ReadOnly = true;
             // label74
             this.label74.Bounds = new System.Drawing.Rectangle(86, 88, 70, 18);
             // textBox22
             this.textBox22.Bounds = new System.Drawing.Rectangle(160, 86, 70, 20);
+            this.textBox22.ReadOnly = true;
             // textBox25
             this.textBox25.Bounds = new System.Drawing.Rectangle(236, 86, 60, 20);
             // textBox26

@@ -43,8 +43,8 @@ namespace Lorvinia.Tests
             f.Choisir("treeView1", arbre.Nodes[0].Nodes[0]);
             Assert.Equal(new[] { "Poire", "Pour 100 g (57 Calories)", "0,4", "15", "0,1", "g", "100", "57" },
                 new[] { f.Texte("label3"), f.Texte("label4"), f.Texte("label5"), f.Texte("label7"), f.Texte("label8"), f.Texte("label10"), f.Texte("textBox3"), f.Texte("textBox4") });
-            // The reference quantity and calorie boxes of the four catalogue tabs only show the catalogue's values.
-            foreach (string boite in new[] { "textBox3", "textBox4", "textBox9", "textBox10", "textBox13", "textBox14", "textBox17", "textBox18" })
+            // The reference quantity and calorie boxes of the five catalogue tabs only show the catalogue's values.
+            foreach (string boite in new[] { "textBox3", "textBox4", "textBox9", "textBox10", "textBox13", "textBox14", "textBox17", "textBox18", "textBox22", "textBox23" })
                 Assert.True(f.Controle<TextBox>(boite).ReadOnly, boite);
 
             f.Controle<TextBox>("textBox1").Text = "riz";
