@@ -73,10 +73,10 @@ namespace TELNOVIA
             // Names without the prefix are not trimmed.
             if (aliment.Trim().Length >= 3)
             {
-                if (aliment.Trim().Substring(0, 3).ToString() == "---")
+                if (aliment.Trim().Substring(0, 3) == "---")
                 {
                     ajout = "Rec. ";
-                    aliment = aliment.Trim().Substring(3).ToString();
+                    aliment = aliment.Trim().Substring(3);
                 }
             }
             // m counts the headings passed so far, so it equals rang exactly when l sits on the

@@ -68,9 +68,7 @@ namespace TELNOVIA
 				  trouve=1; 
 				}
 			}
-			tmp=ligne.Substring(m+1,l-m-1).Trim();
-         	 
-			return tmp;
+			return ligne.Substring(m+1,l-m-1).Trim();
 		} 
 
     	public string listbox_recupcalorie(string ligne)
@@ -93,9 +91,7 @@ namespace TELNOVIA
          	// m is the trimmed length, but the substring starts untrimmed at l+1. This is why
          	// exactly one leading space gives the example above.
          	m=ligne.Substring(l+1).Trim().Length;
-			tmp=ligne.Substring(l+1,m-8).Trim();
-
-			return tmp;
+			return ligne.Substring(l+1,m-8).Trim();
 		} 
 		
 		private void pictureBox16_MouseEnter(object sender, System.EventArgs e)

@@ -532,7 +532,6 @@ namespace TELNOVIA
         public decimal calc_gluc = 0m;
         public decimal calc_lipi = 0m;
         public decimal calc_calo = 0m;
-        public string tmp = "";
         public string search = "";
         public string sort = "";
         public string ligne1 = "";

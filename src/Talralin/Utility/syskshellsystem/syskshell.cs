@@ -206,7 +206,7 @@ namespace Talralin.Utility.syskshellsystem
 			try {
 				StreamReader fichlect = new StreamReader(chemin + "\\system\\skins.dat");
 				ligne1 = fichlect.ReadLine();
-				valeur = valeur  + "===".ToString();
+				valeur = valeur  + "===";
 				while (ligne1 != null && trouve == 0) {
 					if (ligne1.Trim() != "") { 
 						if(ligne1.Trim().Length>=(valeur.Length+3)) { 
@@ -231,7 +231,7 @@ namespace Talralin.Utility.syskshellsystem
 			try {
 				StreamReader fichlect = new StreamReader(chemin + "\\system\\skins.dat");
 				ligne1 = fichlect.ReadLine();
-				valeur = valeur  + "===".ToString();
+				valeur = valeur  + "===";
 				while (ligne1 != null && trouve == 0) {
 					if (ligne1.Trim() != "") { 
 						if(ligne1.Trim().Length>=(valeur.Length+3)) { 
@@ -357,7 +357,7 @@ namespace Talralin.Utility.syskshellsystem
 					line = fichlect.ReadLine();
 				}
 				fichlect.Close();
-				return typeapp.ToString();
+				return typeapp;
 			} catch (Exception erreur) {
 				System.Windows.Forms.MessageBox.Show(erreur.Message, "Erreur K#");
 				return "-1";
@@ -388,7 +388,7 @@ namespace Talralin.Utility.syskshellsystem
 					line = fichlect.ReadLine();
 				}
 				fichlect.Close();
-				return typeapp.ToString();
+				return typeapp;
 			} catch (Exception erreur) {
 				System.Windows.Forms.MessageBox.Show(erreur.Message, "Erreur K#");
 				return "-1";
